@@ -262,16 +262,10 @@ namespace PC_Scope {
 
                     if (tabControl_menu.SelectedIndex != 0 && Osc_Vars.app_menu == 1) tabControl_menu.SelectedIndex = 0;
 
-                    // Clamps first, then assigns. The final assignment still throws
-                    // ArgumentOutOfRangeException for a value outside Min..Max, and this lands in
-                    // the catch below.
-                    if (Convert.ToDecimal(Osc_Vars.dso_ch1_offset) > nUP_dso_ch1_off.Maximum) nUP_dso_ch1_off.Value = nUP_dso_ch1_off.Maximum;
-                    if (Convert.ToDecimal(Osc_Vars.dso_ch1_offset) < nUP_dso_ch1_off.Minimum) nUP_dso_ch1_off.Value = nUP_dso_ch1_off.Minimum;
-                    nUP_dso_ch1_off.Value = Convert.ToDecimal(Osc_Vars.dso_ch1_offset);
-
-                    if (Convert.ToDecimal(Osc_Vars.dso_ch2_offset) > nUP_dso_ch2_off.Maximum) nUP_dso_ch2_off.Value = nUP_dso_ch2_off.Maximum;
-                    if (Convert.ToDecimal(Osc_Vars.dso_ch2_offset) < nUP_dso_ch2_off.Minimum) nUP_dso_ch2_off.Value = nUP_dso_ch2_off.Minimum;
-                    nUP_dso_ch2_off.Value = Convert.ToDecimal(Osc_Vars.dso_ch2_offset);
+                    // The offsets are clamped to the spinners' range, then assigned once, so a
+                    // value outside Min..Max does not throw.
+                    nUP_dso_ch1_off.Value = clamp_to(nUP_dso_ch1_off, Osc_Vars.dso_ch1_offset);
+                    nUP_dso_ch2_off.Value = clamp_to(nUP_dso_ch2_off, Osc_Vars.dso_ch2_offset);
 
                     if (!cb_dso_time.DroppedDown) cb_dso_time.SelectedIndex = (int)Osc_Vars.dso_time_div;
                     if (!cb_dso_ch1_volt.DroppedDown) cb_dso_ch1_volt.SelectedIndex = (int)Osc_Vars.dso_volt1_div;

@@ -107,17 +107,14 @@ namespace PC_Scope
                     richTextBox_wave.Text = waveforms[Osc_Vars.dds_wave];
 
                
-                    // The limits above must be set before these comparisons, because the bounds
-                    // depend on the model. Setting NumericUpDown.Value outside Minimum..Maximum
-                    // throws, and any exception in this method ends in the generic error box.
-                    if (Convert.ToDecimal(Osc_Vars.dds_frequency) > nUD_dds_freq.Maximum) nUD_dds_freq.Value = nUD_dds_freq.Maximum;
-                    if (Convert.ToDecimal(Osc_Vars.dds_frequency) < nUD_dds_freq.Minimum) nUD_dds_freq.Value = nUD_dds_freq.Minimum;
-                    if (Convert.ToDecimal(Osc_Vars.dds_amplitude) > nUD_dds_ampl.Maximum) nUD_dds_ampl.Value = nUD_dds_ampl.Maximum;
-                    if (Convert.ToDecimal(Osc_Vars.dds_amplitude) < nUD_dds_ampl.Minimum) nUD_dds_ampl.Value = nUD_dds_ampl.Minimum;
-                    if (Convert.ToDecimal(Osc_Vars.dds_offset) > nUD_dds_offset.Maximum) nUD_dds_offset.Value = nUD_dds_offset.Maximum;
-                    if (Convert.ToDecimal(Osc_Vars.dds_offset) < nUD_dds_offset.Minimum) nUD_dds_offset.Value = nUD_dds_offset.Minimum;
-                    if (Convert.ToDecimal(Osc_Vars.dds_duty_cycle) > nUD_dds_duty.Maximum) nUD_dds_duty.Value = nUD_dds_duty.Maximum;
-                    if (Convert.ToDecimal(Osc_Vars.dds_duty_cycle) < nUD_dds_duty.Minimum) nUD_dds_duty.Value = nUD_dds_duty.Minimum;
+                    // The limits above must be set before this, because the bounds depend on the
+                    // model. The device state is clamped to them and copied into the controls on
+                    // every call, before the status texts are built from the controls, and it
+                    // overwrites any user edit made since the last refresh.
+                    nUD_dds_freq.Value = clamp_to(nUD_dds_freq, Osc_Vars.dds_frequency);
+                    nUD_dds_ampl.Value = clamp_to(nUD_dds_ampl, Osc_Vars.dds_amplitude);
+                    nUD_dds_offset.Value = clamp_to(nUD_dds_offset, Osc_Vars.dds_offset);
+                    nUD_dds_duty.Value = clamp_to(nUD_dds_duty, Osc_Vars.dds_duty_cycle);
                     toolStripStatusLabel_V.Text = "Wave : " + richTextBox_wave.Text;
                     toolStripStatusLabel_V.BackColor = Color.Yellow;
 
@@ -150,9 +147,6 @@ namespace PC_Scope
                         label39.Visible = true;
                         lbl_dds_off.Text = "Offset :";
 
-                        // The status texts are built from the controls' Text before the device
-                        // values are written back further down. They therefore show the values
-                        // from the previous refresh until the next call.
                         toolStripStatusLabel_F.Text = "Freq. : " + Convert.ToString(nUD_dds_freq.Text) + " Hz";
                         toolStripStatusLabel_R.Text = "Ampl. : " + Convert.ToString(nUD_dds_ampl.Text) + " V";
                         toolStripStatusLabel_DM.Text = "Off. : " + nUD_dds_offset.Text + " V";
@@ -191,13 +185,6 @@ namespace PC_Scope
                         toolStripStatusLabel_SC.Text = "";
                         toolStripStatusLabel_SC.BackColor = Color.Transparent;
                     }
-
-                    // The device state is copied back into the controls on every call, overwriting
-                    // any user edit made since the last refresh.
-                    nUD_dds_freq.Value = System.Convert.ToDecimal(Osc_Vars.dds_frequency);
-                    nUD_dds_ampl.Value = System.Convert.ToDecimal(Osc_Vars.dds_amplitude);
-                    nUD_dds_offset.Value = System.Convert.ToDecimal(Osc_Vars.dds_offset);
-                    nUD_dds_duty.Value = System.Convert.ToDecimal(Osc_Vars.dds_duty_cycle);
 
                     lbl_fps_dds.Text = System.Convert.ToString(Osc_Vars.fps2) + " fps";
                     // Old points are cleared before re-plotting, so the series never holds more

@@ -583,13 +583,13 @@ namespace PC_Scope
 
                     error_code = 58;
                     // Plot X-Y Points To Channel-1 And Channel-2
-                    if (Osc_Vars.CH1_Val[Osc_Vars.signal_period-1] > 0 && Osc_Vars.CH2_Val[Osc_Vars.signal_period-1] > 0 && rb_xy.Checked)
+                    if (Osc_Vars.signal_period > 0 && Osc_Vars.CH1_Val[Osc_Vars.signal_period-1] > 0 && Osc_Vars.CH2_Val[Osc_Vars.signal_period-1] > 0 && rb_xy.Checked)
                     {
                         chart1.Series[0].Points.AddXY((double)Osc_Vars.CH1_Val[Osc_Vars.signal_period-1], (double)Osc_Vars.CH2_Val[Osc_Vars.signal_period-1]);
                     }
 
                     error_code = 59;
-                    if (Osc_Vars.CH21_Val[Osc_Vars.signal_period-1] > 0 && Osc_Vars.CH22_Val[Osc_Vars.signal_period-1] > 0 && rb_xy.Checked)
+                    if (Osc_Vars.signal_period > 0 && Osc_Vars.CH21_Val[Osc_Vars.signal_period-1] > 0 && Osc_Vars.CH22_Val[Osc_Vars.signal_period-1] > 0 && rb_xy.Checked)
                     {
                         chart1.Series[1].Points.AddXY((double)Osc_Vars.CH21_Val[Osc_Vars.signal_period-1], (double)Osc_Vars.CH22_Val[Osc_Vars.signal_period-1]);
                     }
@@ -687,6 +687,9 @@ namespace PC_Scope
         /// </summary>
         private void UpdateStatusBar(object sender, EventArgs e)
         {
+            // This runs once a second, so the frames counted since the last call are the rate.
+            Osc_Vars.fps2 = Osc_Vars.fps;
+            Osc_Vars.fps = 0;
             if (Osc_Vars.DeviceConnected == true)
             {
                 if (btn_update.Enabled != true) btn_update.Enabled = true;

@@ -352,7 +352,7 @@ namespace PC_Scope
 
         private void button2_Click(object sender, EventArgs e)
         {
-            Form3 frm = new Form3(this);
+            frm = new Form3(this);
             frm.Show();
         }
 
@@ -557,26 +557,11 @@ namespace PC_Scope
             // happens here.
             if (Osc_Vars.xy_mode == 1) return;
 
-            // The grab zone is a strip 23 px wide at the left edge, reaching 8 px above and below
-            // each marker's y. Channel markers react only while their channel status is 1.
-            if (e.X > 2 && e.X < 25 && e.Y > y1 - 8 && e.Y < y1 + 8 && Osc_Vars.dso_ch1_status == 1)
+            // The grab zones are strips 23 px wide at the left edge (CH1, CH2, math) and right of
+            // chart2 (trigger), reaching 8 px above and below each marker's y. Channel and math
+            // markers react only while they are shown.
+            if (marker_under(e.X, e.Y) != 0)
                 System.Windows.Forms.Cursor.Current = Cursors.Cross;
-
-            if (e.X > 2 && e.X < 25 && e.Y > y2 - 8 && e.Y < y2 + 8 && Osc_Vars.dso_ch2_status == 1)
-                System.Windows.Forms.Cursor.Current = Cursors.Cross;
-
-            if (e.X > 2 && e.X < 25 && e.Y > y4 - 8 && e.Y < y4 + 8)
-                System.Windows.Forms.Cursor.Current = Cursors.Cross;
-
-            // Math markers sit in a 25 px strip just right of chart2.
-            if (e.X > (chart2.Location.X + chart2.Size.Width) && e.X < (chart2.Location.X + chart2.Size.Width + 25) && e.Y > y3 - 8 && e.Y < y3 + 8 && Osc_Vars.dso_math_status == 1)
-                System.Windows.Forms.Cursor.Current = Cursors.Cross;
-
-            if (e.X > (chart2.Location.X + chart2.Size.Width) && e.X < (chart2.Location.X + chart2.Size.Width + 25) && e.Y > y3 - 8 && e.Y < y3 + 8)
-                System.Windows.Forms.Cursor.Current = Cursors.Cross;
-
-
-
 
             if (ch1_flag == 1)
             {

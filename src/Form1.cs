@@ -324,6 +324,9 @@ namespace PC_Scope
                 Osc_Vars.HW_num = data[49];
 
                  Osc_Vars.OV_sense = data[50];
+                // Bytes 52 and 53 are the compare requests: 1 a request, 2 restart the wait.
+                Osc_Vars.sesFlag[0] = data[52];
+                Osc_Vars.sesFlag[1] = data[53];
                 Osc_Vars.opc_flag = data[54];
                 Osc_Vars.opc_meas = data[55];
                 // The modal box blocks this receive callback until it is dismissed, so no further
