@@ -13,7 +13,7 @@ namespace PC_Scope {
             y4 = (200 - Osc_Vars.dso_math_level) * picGND.Height / 200;
             // A fresh bitmap is built each call, so markers that are switched off simply vanish.
             // In X-Y mode the image is left blank.
-            tempBitmap = new System.Drawing.Bitmap(picGND.Width, picGND.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            tempBitmap = new System.Drawing.Bitmap(picGND.Width, picGND.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
             bmGraphics = System.Drawing.Graphics.FromImage(tempBitmap);
             picGND.Image = tempBitmap;
             if (Osc_Vars.xy_mode == 0) {
@@ -45,7 +45,7 @@ namespace PC_Scope {
             // at the left. The 43 subtracted is close to the 50 px marker width, so at 3500 the
             // marker ends near the right bracket.
             x = 27 + Osc_Vars.dso_ram_start_add * (pic_buffer.Size.Width - 35 - 28 - 43) / 3500;
-            tempBitmap = new System.Drawing.Bitmap(pic_buffer.Width, pic_buffer.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            tempBitmap = new System.Drawing.Bitmap(pic_buffer.Width, pic_buffer.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
             bmGraphics = System.Drawing.Graphics.FromImage(tempBitmap);
             pic_buffer.Image = tempBitmap;
             // The buffer position is drawn only while held (run mode 0) and in time mode.
