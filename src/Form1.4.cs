@@ -269,11 +269,10 @@ namespace PC_Scope
                             {
                                 frm.add_tested_marker(Convert.ToString(xCoor), Convert.ToString(yCoor), "1,");
                                 Osc_Vars.test_result = true;
-                                // The report is written with the current test count before it is
-                                // incremented, so the first report uses index database_test_count
-                                // as it stood.
-                                pdf_report_process(Osc_Vars.database_test_count);
+                                // The test count is incremented before the report is written,
+                                // so the report's count takes in this test.
                                 Osc_Vars.database_test_count++;
+                                pdf_report_process(Osc_Vars.database_test_count);
                                 Osc_Vars.database_passed_count++;
                             }
                         }
@@ -310,8 +309,8 @@ namespace PC_Scope
                                 // "0," marks a failed point, while the pass branch uses "1,".
                                 frm.add_tested_marker(Convert.ToString(xCoor), Convert.ToString(yCoor), "0,");
                                 Osc_Vars.test_result = false;
-                                pdf_report_process(Osc_Vars.database_test_count);
                                 Osc_Vars.database_test_count++;
+                                pdf_report_process(Osc_Vars.database_test_count);
                                 Osc_Vars.database_failed_count++;
                             }
                         }

@@ -326,7 +326,7 @@ namespace PC_Scope
 
         #region Report
         /// <summary>
-        /// Writes the auto-test report anew after test n (0 starts a new report): page 1 the
+        /// Writes the auto-test report anew after test n (1 starts a new report): page 1 the
         /// header and the tests so far, page 2 left for the board picture while the board window
         /// is open, then page_number adds the footers, the summary and the picture.
         /// </summary>
@@ -334,12 +334,12 @@ namespace PC_Scope
         {
             if (GlobalFontSettings.FontResolver == null)
                 GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
-            if (n == 0)
+            if (n == 1)
             {
                 report_tests.Clear();
                 report_file = Path.Combine(Path.GetFullPath(settings.ReportFolder), "Report_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".pdf");
             }
-            report_tests.Add(new string[] { Convert.ToString(n + 1), xCoor + ", " + yCoor, Osc_Vars.test_result ? "Passed" : "Failed",
+            report_tests.Add(new string[] { Convert.ToString(n), xCoor + ", " + yCoor, Osc_Vars.test_result ? "Passed" : "Failed",
                                             "%" + string.Format("{0:N1}", Osc_Vars.compare_result[3]) });
 
             font = new XFont("Arial", 10, XFontStyleEx.Bold);
@@ -394,6 +394,8 @@ namespace PC_Scope
             PdfTextAnnotation annotation = new PdfTextAnnotation();
             annotation.Contents = text;
             annotation.Icon = PdfTextAnnotationIcon.Note;
+            // The note's icon is see-through, so that it does not hide the text under it.
+            annotation.Opacity = 0;
             annotation.Rectangle = new PdfRectangle(rect);
             page.Annotations.Add(annotation);
         }
