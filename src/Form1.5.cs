@@ -256,7 +256,13 @@ namespace PC_Scope
 
         private void button5_Click(object sender, EventArgs e)
         {
-           
+            // Downloads the offered file into the Downloads folder; ProgressChanged moves the bar
+            // and Completed ends it.
+            WebClient client = new WebClient();
+            client.DownloadProgressChanged += ProgressChanged;
+            client.DownloadFileCompleted += Completed;
+            progressBar1.Visible = true;
+            client.DownloadFileAsync(new Uri(settings.UpdateServer + "/" + update_offer.file), System.IO.Path.Combine(GetDownloadFolderPath(), update_offer.file));
         }
 
 
