@@ -36,7 +36,7 @@ namespace PC_Scope.Tests
         /// <summary>
         /// Channel ch's signature for a load z (ohm) behind the 1 K resistor and 10 ohm output.
         /// </summary>
-        static void Signature(Instrument run, int ch, Complex z)
+        internal static void Signature(Instrument run, int ch, Complex z)
         {
             var vars = run.Vars;
             vars.ComTimeout = 0;
@@ -57,7 +57,7 @@ namespace PC_Scope.Tests
             }
         }
 
-        static Complex Capacitor(double farad)
+        internal static Complex Capacitor(double farad)
         {
             return 1 / (Complex.ImaginaryOne * 2 * Math.PI * 1000 * farad);
         }
@@ -83,7 +83,7 @@ namespace PC_Scope.Tests
             }
         }
 
-        static Color Verdict(Instrument run, byte tolerance)
+        internal static Color Verdict(Instrument run, byte tolerance)
         {
             run.Vars.tolerans = tolerance;
             run.Vars.sesFlag[0] = 2;
