@@ -17,13 +17,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
         readonly GraphPane pane = new GraphPane();
         bool drawn, redrawPending;
 
-        public ChartAreaCollection ChartAreas { get; private set; }
-        public SeriesCollection Series { get; private set; }
+        public ChartElementCollection<ChartArea> ChartAreas { get; private set; }
+        public ChartElementCollection<Series> Series { get; private set; }
 
         public Chart()
         {
-            ChartAreas = new ChartAreaCollection(this);
-            Series = new SeriesCollection(this);
+            ChartAreas = new ChartElementCollection<ChartArea>(this);
+            Series = new ChartElementCollection<Series>(this);
             DoubleBuffered = true;
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
             BackColor = Color.White;
@@ -117,43 +117,31 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class ChartAreaCollection
-    {
-        readonly Chart chart;
-        readonly List<ChartArea> items = new List<ChartArea>();
-        internal ChartAreaCollection(Chart chart) { this.chart = chart; }
-
-        public void Add(ChartArea area)
-        {
-            area.Chart = chart;
-            items.Add(area);
-            chart.RequestRedraw();
-        }
-
-        public ChartArea this[int index] { get { return items[index]; } }
-        public int Count { get { return items.Count; } }
-    }
-
-    public class SeriesCollection
-    {
-        readonly Chart chart;
-        readonly List<Series> items = new List<Series>();
-        internal SeriesCollection(Chart chart) { this.chart = chart; }
-
-        public void Add(Series series)
-        {
-            series.Chart = chart;
-            items.Add(series);
-            chart.RequestRedraw();
-        }
-
-        public Series this[int index] { get { return items[index]; } }
-        public int Count { get { return items.Count; } }
-    }
-
-    public class ChartArea
+    // What a chart holds: its areas and its series, each told which chart it belongs to.
+    public abstract class ChartElement
     {
         internal Chart Chart;
+    }
+
+    public class ChartElementCollection<T> where T : ChartElement
+    {
+        readonly Chart chart;
+        readonly List<T> items = new List<T>();
+        internal ChartElementCollection(Chart chart) { this.chart = chart; }
+
+        public void Add(T item)
+        {
+            item.Chart = chart;
+            items.Add(item);
+            chart.RequestRedraw();
+        }
+
+        public T this[int index] { get { return items[index]; } }
+        public int Count { get { return items.Count; } }
+    }
+
+    public class ChartArea : ChartElement
+    {
         public string Name { get; set; }
         public Color BackColor { get; set; }
         public Axis AxisX { get; private set; }
@@ -202,9 +190,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public DateTimeIntervalType IntervalType { get; set; }
     }
 
-    public class Series
+    public class Series : ChartElement
     {
-        internal Chart Chart;
         readonly Dictionary<string, string> custom = new Dictionary<string, string>();
         bool enabled = true;
 
