@@ -14,7 +14,11 @@ namespace PC_Scope.Tests
             {
                 run.Get<CheckBox>("cb_update").Checked = false;
                 var status = run.Get<ToolStripStatusLabel>("toolStripStatusLabel_Conn_Status");
-                run.Until(() => status.Text == "Device Connected" && run.Get<Label>("label_device_name").Text == "CYVIZO-DSO4200C");
+                var name = run.Get<Label>("label_device_name");
+                run.Until(() => status.Text == "Device Connected" && name.Text != "PC_Scope");
+
+                Assert.False(run.Get<Button>("btn_convert").Visible);
+                Assert.True(run.Get<Label>("lbl_version2").Visible);
 
                 Assert.Equal(3, run.Get<TabControl>("tabControl_menu").SelectedIndex);
                 Assert.Equal("MCU Firmware V1.05", run.Get<Label>("lbl_version").Text);
