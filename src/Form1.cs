@@ -344,7 +344,7 @@ namespace PC_Scope
                 // A 1 in byte 51 closes the application without any prompt.
                 if (data[51] == 1)
                 {
-                    Close();
+                    ThreadSafe(Close);
                 }
                 Osc_Vars.mcu_version = data[56];
                 Osc_Vars.app_menu = data[57];
@@ -361,7 +361,7 @@ namespace PC_Scope
                     if (System.Windows.Forms.MessageBox.Show("Device firmware version is old." + "\n" + "Please update it!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                     {
                         Device.Disconnect();
-                        Close();
+                        ThreadSafe(Close);
                     }
                 }
                 // A zero first output resistor on product 4 is treated as missing calibration.
@@ -371,7 +371,7 @@ namespace PC_Scope
                     if (System.Windows.Forms.MessageBox.Show("Your device is uncalibrated or incorrectly calibrated." + "\n" + "Please calibrate it!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                     {
                         Device.Disconnect();
-                        Close();
+                        ThreadSafe(Close);
                     }
                 }
                 Osc_Vars.Raw_Data_Index = 0;
