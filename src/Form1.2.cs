@@ -15,6 +15,7 @@ namespace PC_Scope {
             // In X-Y mode the image is left blank.
             tempBitmap = new System.Drawing.Bitmap(picGND.Width, picGND.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
             bmGraphics = System.Drawing.Graphics.FromImage(tempBitmap);
+            picGND.Image?.Dispose();
             picGND.Image = tempBitmap;
             if (Osc_Vars.xy_mode == 0) {
                 if (Osc_Vars.dso_ch1_status == 1) draw_referans(bmGraphics, System.Drawing.Color.Yellow, y1);
@@ -38,6 +39,8 @@ namespace PC_Scope {
             System.Drawing.Font myFont = new System.Drawing.Font("Calibri", 14, System.Drawing.FontStyle.Bold);
             g.DrawString("[", myFont, System.Drawing.Brushes.Lime, new System.Drawing.RectangleF(22, 0, 8, 21));
             g.DrawString("]", myFont, System.Drawing.Brushes.Lime, new System.Drawing.RectangleF(pic_buffer.Size.Width - 35, 0, 8, 21));
+            brush.Dispose();
+            myFont.Dispose();
         }
 
         public void draw_buffer() {
@@ -47,6 +50,7 @@ namespace PC_Scope {
             x = 27 + Osc_Vars.dso_ram_start_add * (pic_buffer.Size.Width - 35 - 28 - 43) / 3500;
             tempBitmap = new System.Drawing.Bitmap(pic_buffer.Width, pic_buffer.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
             bmGraphics = System.Drawing.Graphics.FromImage(tempBitmap);
+            pic_buffer.Image?.Dispose();
             pic_buffer.Image = tempBitmap;
             // The buffer position is drawn only while held (run mode 0) and in time mode.
             // Otherwise the strip is left empty.

@@ -701,6 +701,8 @@ namespace PC_Scope
             {
                 g.DrawString("T", font, Brushes.Black, new RectangleF(chart2.Location.X + chart2.Size.Width + 8, level - 2 - 8, 16, 16));
             }
+            rightTrigBrush.Dispose();
+            font.Dispose();
         }
         #endregion
 
