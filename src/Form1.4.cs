@@ -830,10 +830,12 @@ namespace PC_Scope
             formSize.Width += 8;
 
             bitmap = new Bitmap(formSize.Width, formSize.Height, graphics);
+            graphics.Dispose();
             // Create a graphics object from the bitmap
             Graphics bitmapGraphics = Graphics.FromImage(bitmap);
             // Copy the image from the screen into the bitmap
             bitmapGraphics.CopyFromScreen(Location.X + chart1.Location.X + 34, Location.Y + chart1.Location.Y + 34, 0, 0, formSize);
+            bitmapGraphics.Dispose();
 
             label4.Visible = false;
             label20.Visible = false;
@@ -852,8 +854,8 @@ namespace PC_Scope
             if (saveFileDialog1.FileName != "")
             {
                 // Get the file stream
-                System.IO.FileStream fs =
-                    (System.IO.FileStream)saveFileDialog1.OpenFile();
+                using (System.IO.FileStream fs =
+                    (System.IO.FileStream)saveFileDialog1.OpenFile())
                 // Save the image to the file stream
                 switch (saveFileDialog1.FilterIndex)
                 {
@@ -871,9 +873,9 @@ namespace PC_Scope
                         bitmap.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
                         break;
                 }
-                // Close the file stream
-                fs.Close();
             }
+            bitmap.Dispose();
+            saveFileDialog1.Dispose();
         }
     }
 }
