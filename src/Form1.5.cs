@@ -277,7 +277,9 @@ namespace PC_Scope
 
         private void Completed(object sender, AsyncCompletedEventArgs e)
         {
-            DialogResult dialogResult = MessageBox.Show("Download completed!\nOpen containing folder?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+            // A failed or cancelled download is told as such, with no folder offered.
+            DialogResult dialogResult = e.Error != null || e.Cancelled ? MessageBox.Show("Download failed!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning) :
+                MessageBox.Show("Download completed!\nOpen containing folder?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
             if (dialogResult == DialogResult.Yes)
             {
 
