@@ -73,6 +73,8 @@ namespace PC_Scope
 
                     gfx_pdf_logo.DrawImage(resizeImage(pBLogo.Image, new Size(280, 72)), 50, 38, 112,29);
                 }
+                brush_grid.Dispose();
+                pen_grid.Dispose();
 
 
             }
@@ -119,6 +121,7 @@ namespace PC_Scope
                 s.Height = s.Height + 2;
 
                 Bitmap image = new Bitmap(s.Width, s.Height, gg);
+                gg.Dispose();
                 gg = Graphics.FromImage(image);
 
 
@@ -128,6 +131,7 @@ namespace PC_Scope
                 // move from the form's outer location to its client area, so the form has to be
                 // visible and not covered when this runs.
                 gg.CopyFromScreen(frm.Location.X + frm.picImage.Location.X + 7, frm.Location.Y + frm.picImage.Location.Y + 30, 0, 0, s);
+                gg.Dispose();
 
                 double img_wdth = (pdfPage.Width.Point - 100);
                 // The width scale used when the image is fitted to the width. For example, a 502
@@ -153,6 +157,7 @@ namespace PC_Scope
                 {
                     gfx_img.DrawImage(resizeImage(image, new Size(s.Width, s.Height)), 50, 100, img_wdth, hgt_img);
                 }
+                image.Dispose();
 
       
             }
