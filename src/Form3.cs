@@ -76,8 +76,10 @@ namespace PC_Scope
                     string[] parts = item.Split(',');
                     g.FillEllipse(parts[2] == "1" ? Brushes.Lime : Brushes.Red, int.Parse(parts[0]) - 6, int.Parse(parts[1]) - 6, 12, 12);
                 }
-                g.DrawEllipse(new Pen(Color.Blue, 2), owner.xCoor - 9, owner.yCoor - 9, 18, 18);
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawEllipse(pen, owner.xCoor - 9, owner.yCoor - 9, 18, 18);
             }
+            picImage.Image?.Dispose();
             picImage.Image = image;
             picImage.Refresh();
         }
