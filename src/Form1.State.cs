@@ -82,11 +82,9 @@ namespace PC_Scope
 
             public byte HW_num;
 
-            // v0.1, part 2
             public byte OV_sense;
             public byte OV_sense_flag;
 
-            // v0.1, part 2
             public byte tolerans;
 
             public bool StartLog;
