@@ -26,7 +26,7 @@ namespace PC_Scope
         private void DrawChart_ct()
         {
             uint i;
-            double div;
+            double current;
 
             // error_code only tells where a failure happened. Numbers are reused (11 twice), and
             // 12 is never set, so codes are not unique per line.
@@ -624,14 +624,14 @@ namespace PC_Scope
                             // Current is voltage divided by the selected resistor plus the output
                             // resistance. The unit switches by magnitude, so 0.5 shows as "500uA"
                             // and 12.34 shows as "12.3mA".
-                            div = (((Osc_Vars.CH2_Val[i] - 2048) * signal_volt_table[Osc_Vars.CH1VoltDiv]) / (resistor_table[Osc_Vars.SelRes] + Osc_Vars.out_resistor[0])) / 2048.0;
+                            current = (((Osc_Vars.CH2_Val[i] - 2048) * signal_volt_table[Osc_Vars.CH1VoltDiv]) / (resistor_table[Osc_Vars.SelRes] + Osc_Vars.out_resistor[0])) / 2048.0;
 
-                            if (Math.Abs(div) >= 10)
-                                label22.Text = "I1= " + string.Format("{0:N1}", div) + "mA";
-                            if (Math.Abs(div) >= 1 && Math.Abs(div) < 10)
-                                label22.Text = "I1= " + string.Format("{0:N2}", div) + "mA";
-                            if (Math.Abs(div) < 1)
-                                label22.Text = "I1= " + string.Format("{0:N0}", div * 1000) + "uA";
+                            if (Math.Abs(current) >= 10)
+                                label22.Text = "I1= " + string.Format("{0:N1}", current) + "mA";
+                            if (Math.Abs(current) >= 1 && Math.Abs(current) < 10)
+                                label22.Text = "I1= " + string.Format("{0:N2}", current) + "mA";
+                            if (Math.Abs(current) < 1)
+                                label22.Text = "I1= " + string.Format("{0:N0}", current * 1000) + "uA";
                         }
                     }
                     error_code = 61;

@@ -663,7 +663,7 @@ namespace PC_Scope
 
         private void draw_referans(Graphics g, Color c, int level)
         {
-            SolidBrush rightTrigBrush = new SolidBrush(c);
+            SolidBrush brush = new SolidBrush(c);
 
             // Red, yellow and magenta markers (CH2, CH1, math) go on the left edge, pointing
             // right. Any other colour is taken as the trigger marker and drawn right of chart2,
@@ -672,12 +672,12 @@ namespace PC_Scope
             {
                 // The marker is a 16-pixel square centred on level, plus an 8-pixel triangle, so
                 // level is its vertical midpoint.
-                g.FillRectangle(rightTrigBrush, 2, level - 8, 16, 16);
+                g.FillRectangle(brush, 2, level - 8, 16, 16);
                 DrawTriangle(g, new Rectangle(18, level - 8, 8, 16), 3, c);
             }
             else
             {
-                g.FillRectangle(rightTrigBrush, chart2.Location.X + chart2.Size.Width + 8, level - 8, 16, 16);
+                g.FillRectangle(brush, chart2.Location.X + chart2.Size.Width + 8, level - 8, 16, 16);
                 DrawTriangle(g, new Rectangle(chart2.Location.X + chart2.Size.Width, level - 8, 8, 16), 2, c);
             }
 
@@ -701,7 +701,7 @@ namespace PC_Scope
             {
                 g.DrawString("T", font, Brushes.Black, new RectangleF(chart2.Location.X + chart2.Size.Width + 8, level - 2 - 8, 16, 16));
             }
-            rightTrigBrush.Dispose();
+            brush.Dispose();
             font.Dispose();
         }
         #endregion
