@@ -102,7 +102,7 @@ namespace PC_Scope
                     // Items are removed from index 35 down to 31 so the earlier indices stay valid
                     // while the list shrinks. This leaves 31 entries, matching the 31-entry check
                     // used for product 4. It assumes the list held exactly 36 entries.
-                    if (cb_freq.Items.Count > (31))
+                    if (cb_freq.Items.Count > 31)
                     {
                         error_code = 6;
                         cb_freq.Items.RemoveAt(35);
@@ -116,7 +116,7 @@ namespace PC_Scope
                     if (cb_resistor.Items.Count == 7)
                     {
                         error_code = 7;
-                        cb_resistor.Items.Add((" 47 K"));
+                        cb_resistor.Items.Add(" 47 K");
                     }
                 }
 
@@ -126,7 +126,7 @@ namespace PC_Scope
 
                     // Product 4 uses only the first 7 resistor entries. Index 7 is dropped
                     // whenever it is present.
-                    if (cb_resistor.Items.Count > (7))
+                    if (cb_resistor.Items.Count > 7)
                         cb_resistor.Items.RemoveAt(7);
 
                     // Adds the five upper frequencies only at exactly 31 entries, which brings the
@@ -134,11 +134,11 @@ namespace PC_Scope
                     if (cb_freq.Items.Count == 31)
                     {
                         error_code = 9;
-                        cb_freq.Items.Add((" 6 kHz"));
-                        cb_freq.Items.Add((" 7 kHz"));
-                        cb_freq.Items.Add((" 8 kHz"));
-                        cb_freq.Items.Add((" 9 kHz"));
-                        cb_freq.Items.Add(("10 kHz"));
+                        cb_freq.Items.Add(" 6 kHz");
+                        cb_freq.Items.Add(" 7 kHz");
+                        cb_freq.Items.Add(" 8 kHz");
+                        cb_freq.Items.Add(" 9 kHz");
+                        cb_freq.Items.Add("10 kHz");
                     }
                 }
 
@@ -430,7 +430,7 @@ namespace PC_Scope
                     error_code = 43;
                     /// For CT4200
                     /// Write Tolerans From Software To Text Box
-                    numericUpDownTolerans.Value = (decimal)Osc_Vars.tolerans;
+                    numericUpDownTolerans.Value = Osc_Vars.tolerans;
 
                     /// Write Ch-1 And Ch-2 Enable/Disable Buttons State
                     checkBoxEN1.Checked = Convert.ToBoolean(Osc_Vars.CH2VoltDiv & 0x01);
@@ -485,7 +485,7 @@ namespace PC_Scope
                     toolStripStatusLabel_V.Text = "V. Range: " + string_voltage_table[Osc_Vars.CH1VoltDiv];
                     // The selection is not overwritten while the user has the list open, so a
                     // choice in progress is not lost.
-                    if (!cb_volt.DroppedDown) cb_volt.SelectedIndex = (int)Osc_Vars.CH1VoltDiv;
+                    if (!cb_volt.DroppedDown) cb_volt.SelectedIndex = Osc_Vars.CH1VoltDiv;
 
                     error_code = 49;
                     /// Allow To Select Scan Mode = Max Freq - 10k
@@ -531,12 +531,12 @@ namespace PC_Scope
                     /// Write Frequency Value To StatusTool
                     if (Osc_Vars.TimeDiv < 37)
                         toolStripStatusLabel_F.Text = "Frequency: " + string_frequency_table[Osc_Vars.TimeDiv];
-                    if (!cb_freq.DroppedDown) cb_freq.SelectedIndex = (int)Osc_Vars.TimeDiv;
+                    if (!cb_freq.DroppedDown) cb_freq.SelectedIndex = Osc_Vars.TimeDiv;
 
                     error_code = 52;
                     /// Write Resistor Value To StatusTool
                     toolStripStatusLabel_R.Text = "Resistor: " + string_resistor_table[Osc_Vars.SelRes];
-                    if (!cb_resistor.DroppedDown) cb_resistor.SelectedIndex = (int)Osc_Vars.SelRes;
+                    if (!cb_resistor.DroppedDown) cb_resistor.SelectedIndex = Osc_Vars.SelRes;
 
                     error_code = 53;
 
@@ -584,13 +584,13 @@ namespace PC_Scope
                     // Plot X-Y Points To Channel-1 And Channel-2
                     if (Osc_Vars.signal_period > 0 && Osc_Vars.CH1_Val[Osc_Vars.signal_period-1] > 0 && Osc_Vars.CH2_Val[Osc_Vars.signal_period-1] > 0 && rb_xy.Checked)
                     {
-                        chart1.Series[0].Points.AddXY((double)Osc_Vars.CH1_Val[Osc_Vars.signal_period-1], (double)Osc_Vars.CH2_Val[Osc_Vars.signal_period-1]);
+                        chart1.Series[0].Points.AddXY(Osc_Vars.CH1_Val[Osc_Vars.signal_period-1], Osc_Vars.CH2_Val[Osc_Vars.signal_period-1]);
                     }
 
                     error_code = 59;
                     if (Osc_Vars.signal_period > 0 && Osc_Vars.CH21_Val[Osc_Vars.signal_period-1] > 0 && Osc_Vars.CH22_Val[Osc_Vars.signal_period-1] > 0 && rb_xy.Checked)
                     {
-                        chart1.Series[1].Points.AddXY((double)Osc_Vars.CH21_Val[Osc_Vars.signal_period-1], (double)Osc_Vars.CH22_Val[Osc_Vars.signal_period-1]);
+                        chart1.Series[1].Points.AddXY(Osc_Vars.CH21_Val[Osc_Vars.signal_period-1], Osc_Vars.CH22_Val[Osc_Vars.signal_period-1]);
                     }
 
                     error_code = 60;
@@ -598,24 +598,24 @@ namespace PC_Scope
                     {
                         // Plot X-Y Points To Channel-1 And Channel-2
                         if (Osc_Vars.CH1_Val[i] > 0 && Osc_Vars.CH2_Val[i] > 0 && rb_xy.Checked)
-                            chart1.Series[0].Points.AddXY((double)Osc_Vars.CH1_Val[i], (double)Osc_Vars.CH2_Val[i]);
+                            chart1.Series[0].Points.AddXY(Osc_Vars.CH1_Val[i], Osc_Vars.CH2_Val[i]);
 
                         if (Osc_Vars.CH21_Val[i] > 0 && Osc_Vars.CH22_Val[i] > 0 && rb_xy.Checked)
-                            chart1.Series[1].Points.AddXY((double)Osc_Vars.CH21_Val[i], (double)Osc_Vars.CH22_Val[i]);
+                            chart1.Series[1].Points.AddXY(Osc_Vars.CH21_Val[i], Osc_Vars.CH22_Val[i]);
 
                         // Plot The  Channel-1 Signal - Y(t)
                         if (Osc_Vars.CH1_Val[i] > 0 && rb_xt.Checked)
                         {
                             // Samples are spaced 8 x-units apart, so sample 10 is drawn at x = 80.
-                            chart1.Series[8].Points.AddXY((double)(i * 8), (double)Osc_Vars.CH1_Val[i]);
-                            chart1.Series[9].Points.AddXY((double)(i * 8), (double)Osc_Vars.CH2_Val[i]);
+                            chart1.Series[8].Points.AddXY(i * 8, Osc_Vars.CH1_Val[i]);
+                            chart1.Series[9].Points.AddXY(i * 8, Osc_Vars.CH2_Val[i]);
                         }
 
                         // Plot The Simulated Cursor Lines- X(t)
                         if (i == Osc_Vars.cursor_x/8 && chart1.Series[10].Enabled)
                         {
-                            chart1.Series[11].Points.AddXY((double)Osc_Vars.cursor_x, (double)Osc_Vars.CH1_Val[i]);
-                            chart1.Series[11].Points.AddXY((double)Osc_Vars.cursor_x, (double)Osc_Vars.CH2_Val[i]);
+                            chart1.Series[11].Points.AddXY(Osc_Vars.cursor_x, Osc_Vars.CH1_Val[i]);
+                            chart1.Series[11].Points.AddXY(Osc_Vars.cursor_x, Osc_Vars.CH2_Val[i]);
 
                             // Samples are centred on 2048 (12-bit mid-scale). With a range of 10,
                             // a sample of 3072 gives (1024 * 10) / 2048 = 5 V.
@@ -645,8 +645,7 @@ namespace PC_Scope
                 // then continues on the next tick.
                 if (MessageBox.Show("Error code: #" + Convert.ToString(error_code), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
-                    ;
-                };
+                }
             }
         }
         /// <summary>

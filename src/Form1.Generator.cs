@@ -147,8 +147,8 @@ namespace PC_Scope
                         label39.Visible = true;
                         lbl_dds_off.Text = "Offset :";
 
-                        toolStripStatusLabel_F.Text = "Freq. : " + Convert.ToString(nUD_dds_freq.Text) + " Hz";
-                        toolStripStatusLabel_R.Text = "Ampl. : " + Convert.ToString(nUD_dds_ampl.Text) + " V";
+                        toolStripStatusLabel_F.Text = "Freq. : " + nUD_dds_freq.Text + " Hz";
+                        toolStripStatusLabel_R.Text = "Ampl. : " + nUD_dds_ampl.Text + " V";
                         toolStripStatusLabel_DM.Text = "Off. : " + nUD_dds_offset.Text + " V";
 
                         toolStripStatusLabel_F.BackColor = Color.Red;
@@ -164,13 +164,13 @@ namespace PC_Scope
                         if (Osc_Vars.dds_wave == 1)
                         {
                             lbl_dds_duty.Text = "Duty cycle :";
-                            toolStripStatusLabel_SC.Text = "Duty : " + Convert.ToString(nUD_dds_duty.Text) + " %";
+                            toolStripStatusLabel_SC.Text = "Duty : " + nUD_dds_duty.Text + " %";
                             toolStripStatusLabel_SC.BackColor = Color.Orange;
                         }
                         else
                         {
                             lbl_dds_duty.Text = "Symmetry :";
-                            toolStripStatusLabel_SC.Text = "Sym. : " + Convert.ToString(nUD_dds_duty.Text) + " %";
+                            toolStripStatusLabel_SC.Text = "Sym. : " + nUD_dds_duty.Text + " %";
                             toolStripStatusLabel_SC.BackColor = Color.Orange;
                         }
                         nUD_dds_duty.Visible = true;
@@ -213,7 +213,7 @@ namespace PC_Scope
                         // 320 samples.
                         for (uint i = 0; i < period; i++)
                         {
-                            chart3.Series[0].Points.AddXY((double)i, Osc_Vars.CH1_Val[i]);
+                            chart3.Series[0].Points.AddXY(i, Osc_Vars.CH1_Val[i]);
                         }
                     }
                 }

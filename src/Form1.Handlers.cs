@@ -1,4 +1,3 @@
-#undef	usbdebuh
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -44,7 +43,7 @@ namespace PC_Scope
     {
         private void page_number()
         {
-            PdfPage page = new PdfPage();
+            PdfPage page;
             XBrush brush = XBrushes.Black;
             // Runs before the totals are counted further down.
             frm.tested_point_enable();           
@@ -167,7 +166,7 @@ namespace PC_Scope
 
         public static Image resizeImage(Image imgToResize, Size size)
         {
-             return (Image) new Bitmap(imgToResize, size);
+             return new Bitmap(imgToResize, size);
         }
 
 
@@ -613,7 +612,7 @@ namespace PC_Scope
                 if (Osc_Vars.dso_ch2_offset < 0) Osc_Vars.dso_ch2_offset = 0;
                 if (Osc_Vars.dso_ch2_offset > 200) Osc_Vars.dso_ch2_offset = 200;
 
-                nUP_dso_ch2_off.Value = (decimal)Osc_Vars.dso_ch2_offset;
+                nUP_dso_ch2_off.Value = Osc_Vars.dso_ch2_offset;
 
                 Osc_Vars.cursor_y = (short)(Convert.ToDouble(Osc_Vars.dso_ch2_offset) * 1.92f) + 20;
                 if (Osc_Vars.cursor_y > 404) Osc_Vars.cursor_y = 404;
@@ -633,7 +632,7 @@ namespace PC_Scope
                 if (Osc_Vars.dso_trig_level < 0) Osc_Vars.dso_trig_level = 0;
                 if (Osc_Vars.dso_trig_level > 200) Osc_Vars.dso_trig_level = 200;
 
-                nUP_dso_trig_lvl.Value = (decimal)Osc_Vars.dso_trig_level;
+                nUP_dso_trig_lvl.Value = Osc_Vars.dso_trig_level;
 
                 Osc_Vars.cursor_y = (short)(Convert.ToDouble(Osc_Vars.dso_trig_level) * 1.92f) + 20;
                 if (Osc_Vars.cursor_y > 404) Osc_Vars.cursor_y = 404;
@@ -654,7 +653,7 @@ namespace PC_Scope
                 if (Osc_Vars.dso_math_level < 0) Osc_Vars.dso_math_level = 0;
                 if (Osc_Vars.dso_math_level > 200) Osc_Vars.dso_math_level = 200;
 
-                nUP_dso_math_lvl.Value = (decimal)Osc_Vars.dso_math_level;
+                nUP_dso_math_lvl.Value = Osc_Vars.dso_math_level;
 
                 Osc_Vars.cursor_y = (short)(Convert.ToDouble(Osc_Vars.dso_math_level) * 1.92f) + 20;
                 if (Osc_Vars.cursor_y > 404) Osc_Vars.cursor_y = 404;

@@ -261,8 +261,8 @@ namespace PC_Scope {
                     // Dropdowns the user has open are not overwritten, so a pick in progress is
                     // not reset by the periodic refresh. The same guard is used for every combo
                     // below.
-                    if (!cb_math_operator.DroppedDown) cb_math_operator.SelectedIndex = (int)Osc_Vars.dso_math_operator;
-                    if (!cb_math_gain.DroppedDown) cb_math_gain.SelectedIndex = (int)Osc_Vars.dso_math_gain;
+                    if (!cb_math_operator.DroppedDown) cb_math_operator.SelectedIndex = Osc_Vars.dso_math_operator;
+                    if (!cb_math_gain.DroppedDown) cb_math_gain.SelectedIndex = Osc_Vars.dso_math_gain;
 
                     if (tabControl_menu.SelectedIndex != 0 && Osc_Vars.app_menu == 1) tabControl_menu.SelectedIndex = 0;
 
@@ -271,15 +271,15 @@ namespace PC_Scope {
                     nUP_dso_ch1_off.Value = clamp_to(nUP_dso_ch1_off, Osc_Vars.dso_ch1_offset);
                     nUP_dso_ch2_off.Value = clamp_to(nUP_dso_ch2_off, Osc_Vars.dso_ch2_offset);
 
-                    if (!cb_dso_time.DroppedDown) cb_dso_time.SelectedIndex = (int)Osc_Vars.dso_time_div;
-                    if (!cb_dso_ch1_volt.DroppedDown) cb_dso_ch1_volt.SelectedIndex = (int)Osc_Vars.dso_volt1_div;
-                    if (!cb_dso_ch1_coup.DroppedDown) cb_dso_ch1_coup.SelectedIndex = (int)Osc_Vars.dso_ch1_coupling;
+                    if (!cb_dso_time.DroppedDown) cb_dso_time.SelectedIndex = Osc_Vars.dso_time_div;
+                    if (!cb_dso_ch1_volt.DroppedDown) cb_dso_ch1_volt.SelectedIndex = Osc_Vars.dso_volt1_div;
+                    if (!cb_dso_ch1_coup.DroppedDown) cb_dso_ch1_coup.SelectedIndex = Osc_Vars.dso_ch1_coupling;
 
-                    if (!cb_dso_ch2_volt.DroppedDown) cb_dso_ch2_volt.SelectedIndex = (int)Osc_Vars.dso_volt2_div;
-                    if (!cb_dso_ch2_coup.DroppedDown) cb_dso_ch2_coup.SelectedIndex = (int)Osc_Vars.dso_ch2_coupling;
+                    if (!cb_dso_ch2_volt.DroppedDown) cb_dso_ch2_volt.SelectedIndex = Osc_Vars.dso_volt2_div;
+                    if (!cb_dso_ch2_coup.DroppedDown) cb_dso_ch2_coup.SelectedIndex = Osc_Vars.dso_ch2_coupling;
 
-                    if (!cb_dso_trig_ch.DroppedDown) cb_dso_trig_ch.SelectedIndex = (int)Osc_Vars.dso_trig_ch;
-                    if (!cb_dso_trig_edge.DroppedDown) cb_dso_trig_edge.SelectedIndex = (int)Osc_Vars.dso_trig_edge;
+                    if (!cb_dso_trig_ch.DroppedDown) cb_dso_trig_ch.SelectedIndex = Osc_Vars.dso_trig_ch;
+                    if (!cb_dso_trig_edge.DroppedDown) cb_dso_trig_edge.SelectedIndex = Osc_Vars.dso_trig_edge;
 
                     cb_ch1_on.Checked = Convert.ToBoolean(Osc_Vars.dso_ch1_status);
                     cb_ch2_on.Checked = Convert.ToBoolean(Osc_Vars.dso_ch2_status);
@@ -355,13 +355,13 @@ namespace PC_Scope {
                             // Samples at 0 or at 434 and above are skipped as out of the plot
                             // range, leaving gaps instead of clipped lines.
                             if (cb_ch1_on.Checked && Osc_Vars.CH1_Val[i] > 0 && Osc_Vars.CH1_Val[i] < 434)
-                                chart2.Series[0].Points.AddXY(i, (double)Osc_Vars.CH1_Val[i]);
+                                chart2.Series[0].Points.AddXY(i, Osc_Vars.CH1_Val[i]);
 
                             if (cb_ch2_on.Checked && Osc_Vars.CH2_Val[i] > 0 && Osc_Vars.CH2_Val[i] < 434)
-                                chart2.Series[1].Points.AddXY(i, (double)Osc_Vars.CH2_Val[i]);
+                                chart2.Series[1].Points.AddXY(i, Osc_Vars.CH2_Val[i]);
 
                             if (Osc_Vars.dso_math_status == 1)
-                                chart2.Series[5].Points.AddXY(i, (double)Osc_Vars.CH21_Val[i]);
+                                chart2.Series[5].Points.AddXY(i, Osc_Vars.CH21_Val[i]);
                         }
                     }
                     else {
@@ -387,7 +387,7 @@ namespace PC_Scope {
                             }
                             // CH1 is mirrored about 410 to give X, with CH2 as Y. Unlike time
                             // mode, there is no range filter and the loop runs to data_size.
-                            chart2.Series[6].Points.AddXY((double)(410 - Osc_Vars.CH1_Val[i]), (double)Osc_Vars.CH2_Val[i]);
+                            chart2.Series[6].Points.AddXY(410 - Osc_Vars.CH1_Val[i], Osc_Vars.CH2_Val[i]);
                         }
                     }
                 }

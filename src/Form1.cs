@@ -307,7 +307,7 @@ namespace PC_Scope
                 Osc_Vars.buttonStatus = data[12];
                 // The device reports half the period, so a byte value of 50 gives a signal_period
                 // of 100.
-                Osc_Vars.signal_period = Convert.ToUInt16(Convert.ToUInt16(data[13]) * 2);
+                Osc_Vars.signal_period = Convert.ToUInt16(data[13] * 2);
 
                 // Each resistor value is assembled from two bytes as (fraction / 100 + whole) /
                 // 1000. For example, bytes 45=12 and 46=34 give (0.34 + 12) / 1000 = 0.01234.
