@@ -68,7 +68,7 @@ namespace PC_Scope
                     // Values are scaled to two decimals, and the MCU value is offset by 100 first.
                     // For example, mcu_version 23 shows "V1.23" and fpga_version 105 shows
                     // "V1.05".
-                    lbl_version.Text = "MCU Firmware V" + string.Format("{0:N2}", (Convert.ToSingle(Osc_Vars.mcu_version + 100)) * 0.01f);
+                    lbl_version.Text = "MCU Firmware V" + string.Format("{0:N2}", Convert.ToSingle(Osc_Vars.mcu_version + 100) * 0.01f);
                     lbl_version2.Text = "FPGA Firmware V" + string.Format("{0:N2}", Convert.ToSingle(Osc_Vars.fpga_version) * 0.01f);
 
                     /// Set to Device Selection Menu After Serial Number Recognized In STM32

@@ -32,8 +32,8 @@ namespace PC_Scope
                     // The MCU byte is offset by 100 before scaling, so an mcu_version of 25
                     // displays as "V1.25". The FPGA value is scaled without an offset, so 150
                     // displays as "V1.50".
-                    lbl_version.Text = "MCU Firmware V" + String.Format("{0:N2}", (Convert.ToSingle(Osc_Vars.mcu_version + 100)) * 0.010F);
-                    lbl_version2.Text = "FPGA Firmware V" + String.Format("{0:N2}", (Convert.ToSingle(Osc_Vars.fpga_version)) * 0.010F);
+                    lbl_version.Text = "MCU Firmware V" + String.Format("{0:N2}", Convert.ToSingle(Osc_Vars.mcu_version + 100) * 0.01f);
+                    lbl_version2.Text = "FPGA Firmware V" + String.Format("{0:N2}", Convert.ToSingle(Osc_Vars.fpga_version) * 0.01f);
                     if (tabControl_menu.SelectedIndex != 3 && Osc_Vars.app_menu == 4) tabControl_menu.SelectedIndex = 3;
 
                     if (Osc_Vars.product_id == 3)

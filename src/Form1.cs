@@ -565,9 +565,9 @@ namespace PC_Scope
                 // The MCU version byte is offset by 100 and scaled by 0.01, so a byte of 5 shows
                 // as V1.05. The FPGA byte is only scaled, and only values of 100 or more are
                 // shown, so 123 shows as V1.23.
-                lbl_version.Text = "MCU Firmware V" + String.Format("{0:N2}", ((Convert.ToSingle(Osc_Vars.mcu_version + 100) * 0.01f)));
+                lbl_version.Text = "MCU Firmware V" + String.Format("{0:N2}", Convert.ToSingle(Osc_Vars.mcu_version + 100) * 0.01f);
                 if (Osc_Vars.fpga_version >= 100)
-                    lbl_version2.Text = "FPGA Firmware V" + String.Format("{0:N2}", (Convert.ToSingle(Osc_Vars.fpga_version) * 0.01f));
+                    lbl_version2.Text = "FPGA Firmware V" + String.Format("{0:N2}", Convert.ToSingle(Osc_Vars.fpga_version) * 0.01f);
 
                 //application çalışırken hiç veri alamadıysa.
                 if (Osc_Vars.ComTimeout == 0)
