@@ -336,10 +336,7 @@ namespace PC_Scope {
 
                         // Grid intervals are reset only when they differ, which avoids relayout
                         // every frame. 62.5 by 48 suits time mode and 312.5 by 192 suits X-Y.
-                        if (chart2.ChartAreas[0].AxisY.MajorGrid.Interval == 48) {
-
-                        }
-                        else {
+                        if (chart2.ChartAreas[0].AxisY.MajorGrid.Interval != 48) {
                             chart2.ChartAreas[0].AxisX.MajorGrid.Interval = 62.5;
                             chart2.ChartAreas[0].AxisY.MajorGrid.Interval = 48;
                         }
@@ -348,7 +345,7 @@ namespace PC_Scope {
                         {
                             // Stops two samples short of data_size as well as at the axis maximum,
                             // so neither array bound nor chart width is passed.
-                            if (!(i < (Osc_Vars.data_size - 2))) {
+                            if (i >= Osc_Vars.data_size - 2) {
                                 break;
                             }
 
@@ -369,10 +366,7 @@ namespace PC_Scope {
                             chart2.Series[6].Enabled = true;
                         }
 
-                        if (chart2.ChartAreas[0].AxisY.MajorGrid.Interval == 192) {
-
-                        }
-                        else {
+                        if (chart2.ChartAreas[0].AxisY.MajorGrid.Interval != 192) {
                             chart2.ChartAreas[0].AxisX.MajorGrid.Interval = 312.5;
                             chart2.ChartAreas[0].AxisY.MajorGrid.Interval = 192;
                         }
@@ -382,7 +376,7 @@ namespace PC_Scope {
                         chart2.Series[5].Enabled = false;
                         chart2.Series[6].Points.Clear();
                         for (uint i = 0; i < chart2.ChartAreas[0].AxisX.Maximum; i++) {
-                            if (!(i < Osc_Vars.data_size)) {
+                            if (i >= Osc_Vars.data_size) {
                                 break;
                             }
                             // CH1 is mirrored about 410 to give X, with CH2 as Y. Unlike time
