@@ -823,17 +823,17 @@ namespace PC_Scope
             // Create a graphics object for the drawing panel
             Graphics graphics = chart1.CreateGraphics();
             // Create a bitmap object the same size as the drawing panel
-            Size formSize = chart1.Size;
+            Size chartSize = chart1.Size;
 
-            formSize.Height += 8;
-            formSize.Width += 8;
+            chartSize.Height += 8;
+            chartSize.Width += 8;
 
-            bitmap = new Bitmap(formSize.Width, formSize.Height, graphics);
+            bitmap = new Bitmap(chartSize.Width, chartSize.Height, graphics);
             graphics.Dispose();
             // Create a graphics object from the bitmap
             Graphics bitmapGraphics = Graphics.FromImage(bitmap);
             // Copy the image from the screen into the bitmap
-            bitmapGraphics.CopyFromScreen(Location.X + chart1.Location.X + 34, Location.Y + chart1.Location.Y + 34, 0, 0, formSize);
+            bitmapGraphics.CopyFromScreen(Location.X + chart1.Location.X + 34, Location.Y + chart1.Location.Y + 34, 0, 0, chartSize);
             bitmapGraphics.Dispose();
 
             label4.Visible = false;

@@ -626,29 +626,29 @@ namespace PC_Scope
             // Left is 2
             // Up is 1
             // Down is 0
-            int Width = Rect.Width / 2;
-            int Height = Rect.Height / 2;
+            int HalfWidth = Rect.Width / 2;
+            int HalfHeight = Rect.Height / 2;
 
             Point P1 = Point.Empty, P2 = Point.Empty, P3 = Point.Empty;
             switch (D)
             {
                 case 0:
-                    P1 = new Point(Rect.Left + Width, Rect.Top);
+                    P1 = new Point(Rect.Left + HalfWidth, Rect.Top);
                     P2 = new Point(Rect.Left, Rect.Bottom);
                     P3 = new Point(Rect.Right, Rect.Bottom);
                     break;
                 case 1:
-                    P1 = new Point(Rect.Left + Width, Rect.Bottom);
+                    P1 = new Point(Rect.Left + HalfWidth, Rect.Bottom);
                     P2 = new Point(Rect.Left, Rect.Top);
                     P3 = new Point(Rect.Right, Rect.Top);
                     break;
                 case 2:
-                    P1 = new Point(Rect.Left, Rect.Top + Height);
+                    P1 = new Point(Rect.Left, Rect.Top + HalfHeight);
                     P2 = new Point(Rect.Right, Rect.Top);
                     P3 = new Point(Rect.Right, Rect.Bottom);
                     break;
                 case 3:
-                    P1 = new Point(Rect.Right, Rect.Top + Height);
+                    P1 = new Point(Rect.Right, Rect.Top + HalfHeight);
                     P2 = new Point(Rect.Left, Rect.Bottom);
                     P3 = new Point(Rect.Left, Rect.Top);
                     break;
